@@ -142,6 +142,11 @@ namespace Calculator.Tests
             return (T)tObject.GetType().GetField(sName, PRIVATE).GetValue(tObject);
         }
 
+        public static MethodInfo GetMethod(object tObject, string sName)
+        {
+            return tObject.GetType().GetMethod(sName, PRIVATE);
+        }
+
         public void Dispose()
         {
             Form.Close();
