@@ -162,6 +162,10 @@ namespace Calculator
         m_tOptions.m_tFont = this.Font;
       }
 
+      // Mono gives text boxes a built-in menu that hides their pop-up menus
+      EdtBillSheet.ContextMenu = null;
+      MdtInput.ContextMenu = null;
+
       // Set the menus fonts
       MenMain.Font = SystemFonts.MenuFont;
       PopInput.Font = MenMain.Font;

@@ -72,7 +72,15 @@ namespace Calculator
         /// </summary>
         private void PrdDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Rectangle tBounds = e.MarginBounds;
+            // The margins are in hundredths of an inch, the preview's unit. The printer is drawn
+            // on in points: Mono's printer takes hundredths of an inch for points.
+            float fScale = 1;
+            if (!PrdDocument.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                fScale = 0.72f;
+            }
+            RectangleF tBounds = new RectangleF(e.MarginBounds.X * fScale, e.MarginBounds.Y * fScale, e.MarginBounds.Width * fScale, e.MarginBounds.Height * fScale);
             float fTextHeight = this.Font.GetHeight(e.Graphics);
             float fLineHeight = m_tPrintFont.GetHeight(e.Graphics);
             float fTop = tBounds.Top + 2 * fTextHeight;
@@ -99,6 +107,8 @@ namespace Calculator
         {
             try
             {
+                // The preview leaves its own controller in the document
+                PrdDocument.PrintController = new StandardPrintController();
                 PrdDocument.Print();
             }
             catch (Exception)
