@@ -311,23 +311,23 @@ namespace Calculator
             this.EdtCurrency.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.EdtCurrency.Location = new Point(12, 374);
             this.EdtCurrency.Name = "EdtCurrency";
-            this.EdtCurrency.Size = new Size(100, 21);
+            this.EdtCurrency.Size = new Size(70, 21);
             this.EdtCurrency.TabIndex = 4;
             // 
             // EdtFactor
             // 
             this.EdtFactor.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.EdtFactor.Location = new Point(118, 374);
+            this.EdtFactor.Location = new Point(88, 374);
             this.EdtFactor.Name = "EdtFactor";
-            this.EdtFactor.Size = new Size(100, 21);
+            this.EdtFactor.Size = new Size(70, 21);
             this.EdtFactor.TabIndex = 5;
             // 
             // BtnAdd
             // 
             this.BtnAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.BtnAdd.Location = new Point(224, 372);
+            this.BtnAdd.Location = new Point(164, 372);
             this.BtnAdd.Name = "BtnAdd";
-            this.BtnAdd.Size = new Size(84, 26);
+            this.BtnAdd.Size = new Size(104, 26);
             this.BtnAdd.TabIndex = 6;
             this.BtnAdd.Text = "Add";
             this.BtnAdd.Click += new EventHandler(this.BtnAdd_Click);
@@ -335,9 +335,9 @@ namespace Calculator
             // BtnChange
             // 
             this.BtnChange.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.BtnChange.Location = new Point(314, 372);
+            this.BtnChange.Location = new Point(274, 372);
             this.BtnChange.Name = "BtnChange";
-            this.BtnChange.Size = new Size(84, 26);
+            this.BtnChange.Size = new Size(104, 26);
             this.BtnChange.TabIndex = 7;
             this.BtnChange.Text = "Change";
             this.BtnChange.Click += new EventHandler(this.BtnChange_Click);
@@ -345,9 +345,9 @@ namespace Calculator
             // BtnDelete
             // 
             this.BtnDelete.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.BtnDelete.Location = new Point(404, 372);
+            this.BtnDelete.Location = new Point(384, 372);
             this.BtnDelete.Name = "BtnDelete";
-            this.BtnDelete.Size = new Size(84, 26);
+            this.BtnDelete.Size = new Size(104, 26);
             this.BtnDelete.TabIndex = 8;
             this.BtnDelete.Text = "Delete";
             this.BtnDelete.Click += new EventHandler(this.BtnDelete_Click);

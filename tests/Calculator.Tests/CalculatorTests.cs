@@ -160,10 +160,14 @@ namespace Calculator.Tests
         }
 
         [Fact]
-        public void BillSheetPopup_Delete()
+        public void BillSheetPopup_IsTheTextBoxMenuAndDeletes()
         {
             using (TestCalculator tCalc = new TestCalculator())
             {
+                TextBox tBillSheet = tCalc.Get<TextBox>("EdtBillSheet");
+                Assert.Null(tBillSheet.ContextMenu);
+                Assert.Same(tCalc.Get<ContextMenuStrip>("PopBillsheet"), tBillSheet.ContextMenuStrip);
+
                 tCalc.Click("BtnOne BtnPlus BtnOne BtnEquals");
                 Assert.NotEqual("", tCalc.BillSheet);
 
