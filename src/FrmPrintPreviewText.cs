@@ -40,7 +40,6 @@ namespace Calculator
             this.Font = tFont;
             m_tPrintFont = tPrintFont;
             m_tLanguage = tLanguage;
-            tOptions.m_tFormColors.AddExcludedControl(PpcPreview);
             tOptions.m_tFormColors.AssignColorsToForm(this);
 
             SetLanguage();

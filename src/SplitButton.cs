@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,19 +18,16 @@ namespace Calculator
         /// <summary>
         /// Menu opened by the menu part
         /// </summary>
-        [DefaultValue(null)]
         public ContextMenuStrip Menu { get; set; }
 
         /// <summary>
         /// Width of the down arrow
         /// </summary>
-        [DefaultValue(0)]
         public int MenuArrowSize { get; set; }
 
         /// <summary>
         /// Width of the menu part on the right
         /// </summary>
-        [DefaultValue(0)]
         public int MenuButtonWidth { get; set; }
 
         /// <summary>

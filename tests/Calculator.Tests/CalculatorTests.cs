@@ -156,6 +156,15 @@ namespace Calculator.Tests
 
                 tCalc.Type("\b");
                 Assert.Equal("0", tCalc.Display);
+
+                // Ctrl+C copies the display, Ctrl+V pastes into it
+                tCalc.Type("47");
+                tCalc.Call("MdtInput_KeyUp", null, new KeyEventArgs(Keys.Control | Keys.C));
+                tCalc.Type("\u001b5+");
+                tCalc.Call("MdtInput_KeyUp", null, new KeyEventArgs(Keys.Control | Keys.V));
+                Assert.Equal("47", tCalc.Display);
+                tCalc.Type("=");
+                Assert.Equal("52", tCalc.Display);
             }
         }
 
