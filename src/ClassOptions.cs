@@ -1020,6 +1020,13 @@ namespace Calculator
             {
                 iDPIValue = ClassOptions.CALCULATOR_DEF_DPI;
             }
+            finally
+            {
+                if (tGraph != null)
+                {
+                    tGraph.Dispose();
+                }
+            }
             return iDPIValue;
         }
 

@@ -264,7 +264,7 @@ namespace Calculator
         }
         else
         {
-          MdtInput.Text = m_tOptions.DoubleToString(m_dDisplay);
+          NumberToDigitSystem();
           // A restored decimal value may already contain a separator. The flag stops a second one
           // from being added.
           if (MdtInput.Text.Contains(m_tOptions.m_tNumberInfo.NumberDecimalSeparator))
@@ -380,8 +380,9 @@ namespace Calculator
 
       if (m_tOptions.m_bStoreState)
       {
-        // The display text is saved exactly as shown.
-        m_tOptions.m_sStateInput = MdtInput.Text;
+        // The display value is saved as a decimal number, whatever system shows it.
+        DigitSystemToNumber();
+        m_tOptions.m_sStateInput = m_tOptions.DoubleToString(m_dDisplay);
         m_tOptions.m_sStateBillsheet = EdtBillSheet.Text;
         m_tOptions.m_sStateMemory = m_tOptions.DoubleToString(m_dMemory);
       }
@@ -538,6 +539,7 @@ namespace Calculator
       EdtBillSheet.SelectionStart = EdtBillSheet.Text.Length;
       EdtBillSheet.ScrollToCaret();
       m_tOptions.m_tEditorPos.GetFromForm(tFrmEditor, false);
+      tFrmEditor.Dispose();
 
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
@@ -570,6 +572,7 @@ namespace Calculator
         CheckCurrencyButtonsEnable();
       }
       m_tOptions.m_tCurrencyPos.GetFromForm(tFrmCurrencyEditor, false);
+      tFrmCurrencyEditor.Dispose();
 
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
@@ -599,6 +602,7 @@ namespace Calculator
           ResizeButtons();
         }
       }
+      tFrmOptions.Dispose();
 
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
@@ -621,6 +625,7 @@ namespace Calculator
         m_tOptions.m_sLanguageFile = tFrmLanguage.m_sCurrentLanguageFile;
         SetLanguage(m_tOptions.m_sLanguageFile);
       }
+      tFrmLanguage.Dispose();
 
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
@@ -673,6 +678,7 @@ namespace Calculator
 
       this.TopMost = false;
       tFrmHelp.ShowDialog();
+      tFrmHelp.Dispose();
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
 
@@ -722,6 +728,7 @@ namespace Calculator
 
       this.TopMost = false;
       tFrmInfo.ShowDialog();
+      tFrmInfo.Dispose();
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
 
@@ -909,6 +916,7 @@ namespace Calculator
       FrmPrintPreviewText tFrm = new FrmPrintPreviewText(this.Font, m_tOptions.m_tButtonFont, m_tLanguage, m_tOptions);
       tFrm.DialogInit(tLinesList, this.Text + " - " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "Alternate Calculator - page");
       tFrm.ShowDialog();
+      tFrm.Dispose();
 
       this.TopMost = m_tOptions.m_bAlwaysOnTop;
     }
@@ -1638,7 +1646,7 @@ namespace Calculator
         }
 
         // Clearing m_bInputSet makes the separator extend the current entry instead of starting a
-        // new one. m_bCommaSet then blocks a second separator until CE.
+        // new one. m_bCommaSet then blocks a second separator until CE or a new number.
         m_bInputSet = false;
 
         // Only the first character of the culture's decimal separator is used.
@@ -1791,6 +1799,11 @@ namespace Calculator
               m_bError = false;
             }
           }
+        }
+        else if (!m_bError)
+        {
+          // Without a pending operation the shown number is the result.
+          DigitSystemToNumber();
         }
       }
       catch (Exception)
@@ -1973,13 +1986,16 @@ namespace Calculator
     /// <param name="cDigit"></param>
     private void AddDigit(char cDigit)
     {
-      // In binary only characters below '2' are accepted. Other digits are silently ignored.
-      if ((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_BIN) || (cDigit < '2'))
+      // In binary only characters below '2' are accepted, in the custom system only digits below
+      // its base. Other digits are silently ignored.
+      if (((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_BIN) || (cDigit < '2')) &&
+          ((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_CUST) || (cDigit > '9') || ((cDigit - '0') < m_tOptions.m_iCustBase)))
       {
         // A result, an error message or the canonical zero is replaced rather than extended.
         if (m_bInputSet || IsDisplayZero(true) || m_bError)
         {
           MdtInput.Text = "";
+          m_bCommaSet = false;
         }
 
         // Input is limited to 31 characters. Further digits are dropped without notice.
@@ -2161,6 +2177,7 @@ namespace Calculator
       if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_DEC)
       {
         MdtInput.Text = m_tOptions.DoubleToString(m_dDisplay);
+        m_bCommaSet = MdtInput.Text.Contains(m_tOptions.m_tNumberInfo.NumberDecimalSeparator);
       }
 
       if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_HEX)
@@ -2177,7 +2194,7 @@ namespace Calculator
       }
       else if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_CUST)
       {
-        MdtInput.Text = DecToCust((int)m_dDisplay, m_tOptions.m_iCustBase);
+        MdtInput.Text = DecToCust((long)m_dDisplay, m_tOptions.m_iCustBase);
         CutZeros();
       }
     }
@@ -2375,9 +2392,10 @@ namespace Calculator
 
         sResult = new string(chBuffer, iPos + 1, 64 - iPos - 1);
 
+        // A negative result keeps its sign in front and is not padded.
         if (lValue < 0)
         {
-          sResult = "-" + sResult;
+          return "-" + sResult;
         }
 
         // The result is padded to 16 characters with leading zeros. Example: 13 in base 5 gives

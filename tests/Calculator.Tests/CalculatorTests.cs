@@ -46,6 +46,10 @@ namespace Calculator.Tests
 
                 tCalc.Click("BtnTwo BtnXY BtnOne BtnZero BtnEquals");
                 Assert.Equal("1024", tCalc.Display);
+
+                // Equals with no pending operation keeps the number
+                tCalc.Click("BtnSeven BtnEquals");
+                Assert.Equal("7", tCalc.Display);
             }
         }
 
@@ -92,6 +96,12 @@ namespace Calculator.Tests
 
                 tCalc.Click("BtnNine BtnZero BtnTan");
                 Assert.Equal("Not defined.", tCalc.Display);
+
+                // After a result, a new number takes a separator, and a result with one takes no second
+                tCalc.Click("BtnOne BtnComma BtnFive BtnXSquare BtnThree BtnComma BtnFive");
+                Assert.Equal("3,5", tCalc.Display);
+                tCalc.Click("BtnDivide BtnTwo BtnEquals BtnComma");
+                Assert.Equal("1,75", tCalc.Display);
             }
         }
 
@@ -140,6 +150,16 @@ namespace Calculator.Tests
                 tCalc.Get<RadioButton>("RdbHEX").Checked = true;
                 tCalc.Click("BtnAC BtnOne BtnLog");
                 Assert.Equal("1A", tCalc.Display);
+
+                // In CUST a key at or above the base is no digit; a negative value keeps its sign in front
+                tCalc.Options.m_bCutZeros = false;
+                tCalc.Get<RadioButton>("RdbCUST").Checked = true;
+                tCalc.Type("\u001b2389");
+                Assert.Equal("23", tCalc.Display);
+                tCalc.Click("BtnNegative");
+                Assert.Equal("-23", tCalc.Display);
+                tCalc.Get<RadioButton>("RdbDEC").Checked = true;
+                Assert.Equal("-19", tCalc.Display);
             }
         }
 
