@@ -264,13 +264,9 @@ namespace Calculator
         }
         else
         {
+          // A restored decimal value may already contain a separator. NumberToDigitSystem sets the
+          // flag that stops a second one from being added.
           NumberToDigitSystem();
-          // A restored decimal value may already contain a separator. The flag stops a second one
-          // from being added.
-          if (MdtInput.Text.Contains(m_tOptions.m_tNumberInfo.NumberDecimalSeparator))
-          {
-            m_bCommaSet = true;
-          }
         }
 
         EdtBillSheet.AppendText(m_tOptions.m_sStateBillsheet);
@@ -1989,7 +1985,7 @@ namespace Calculator
       // In binary only characters below '2' are accepted, in the custom system only digits below
       // its base. Other digits are silently ignored.
       if (((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_BIN) || (cDigit < '2')) &&
-          ((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_CUST) || (cDigit > '9') || ((cDigit - '0') < m_tOptions.m_iCustBase)))
+          ((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_CUST) || ("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ".IndexOf(cDigit) < m_tOptions.m_iCustBase)))
       {
         // A result, an error message or the canonical zero is replaced rather than extended.
         if (m_bInputSet || IsDisplayZero(true) || m_bError)
