@@ -304,7 +304,7 @@ namespace Calculator
             Int32.TryParse(EdtCustBase.Text, out m_tOptions.m_iCustBase);
             // Only radixes from 2 to 16 are accepted; anything outside that range falls back to
             // the default.
-            if (m_tOptions.m_iCustBase < 2 || m_tOptions.m_iCustBase > 16) m_tOptions.m_iCustBase = ClassOptions.CALCULATOR_CUSTBASE;
+            if (m_tOptions.m_iCustBase < ClassOptions.CALCULATOR_CUSTBASE_MIN || m_tOptions.m_iCustBase > ClassOptions.CALCULATOR_CUSTBASE_MAX) m_tOptions.m_iCustBase = ClassOptions.CALCULATOR_CUSTBASE;
 
             m_tOptions.m_tFormColors.SetColor(ClassFormColors.ColorType.EditFont, PnlColorEditFont.BackColor);
             m_tOptions.m_tFormColors.SetColor(ClassFormColors.ColorType.Edit, PnlColorEdit.BackColor);
