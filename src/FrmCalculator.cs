@@ -228,19 +228,19 @@ namespace Calculator
       // Setting Checked raises that system's handler, which sets the digit buttons. No conversion
       // runs, since m_iDigitSystem already names that system. DEC is the designer default and
       // needs nothing.
-      if ((m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_DEC))
+      if (m_tOptions.m_iDigitSystem != ClassOptions.CALCULATOR_SYSTEM_DEC)
       {
-        if ((m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_BIN))
+        if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_BIN)
         {
           RdbBIN.Checked = true;
         }
 
-        if ((m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_HEX))
+        if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_HEX)
         {
           RdbHEX.Checked = true;
         }
 
-        if ((m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_CUST))
+        if (m_tOptions.m_iDigitSystem == ClassOptions.CALCULATOR_SYSTEM_CUST)
         {
           RdbCUST.Checked = true;
         }
@@ -351,7 +351,7 @@ namespace Calculator
         }
       }
 
-      RdbCUST.Text = (m_sMCUST + " [" + m_tOptions.m_iCustBase.ToString() + "]");
+      RdbCUST.Text = m_sMCUST + " [" + m_tOptions.m_iCustBase.ToString() + "]";
       if (RdbCUST.Checked)
       {
         // Reapplies the custom-base digit buttons after the base may have changed. No conversion
@@ -1111,7 +1111,7 @@ namespace Calculator
     {
       // MdtInput is read-only. Keys reach the same handlers as the buttons, including their
       // digit-system checks.
-      if (((e.KeyChar >= '0') && (e.KeyChar <= '9')))
+      if ((e.KeyChar >= '0') && (e.KeyChar <= '9'))
       {
         AddDigit(e.KeyChar);
       }
@@ -1151,7 +1151,7 @@ namespace Calculator
       {
         BtnPercent_Click(null, null);
       }
-      else if (((e.KeyChar == '²') || (e.KeyChar == 'q')) || (e.KeyChar == 'Q'))
+      else if ((e.KeyChar == '²') || (e.KeyChar == 'q') || (e.KeyChar == 'Q'))
       {
         BtnXSquare_Click(null, null);
       }
@@ -1207,12 +1207,12 @@ namespace Calculator
       {
         BtnMR_Click(null, null);
       }
-      else if ((e.KeyChar == '\b'))
+      else if (e.KeyChar == '\b')
       {
         // Backspace clears the whole entry, like CE. Esc clears everything.
         BtnCE_Click(null, null);
       }
-      else if ((e.KeyChar == '\x001b'))
+      else if (e.KeyChar == '\x1b')
       {
         BtnAC_Click(null, null);
       }
@@ -1670,7 +1670,7 @@ namespace Calculator
       // The sign change goes through the number and back, so it also works in HEX, BIN and CUST.
       // In HEX, 1 becomes FFFFFFFF.
       DigitSystemToNumber();
-      m_dDisplay = m_dDisplay * (-1);
+      m_dDisplay = -m_dDisplay;
       NumberToDigitSystem();
     }
 
@@ -2578,7 +2578,7 @@ namespace Calculator
         // 0 for characters it cannot read.
         for (int iPos = 0; iPos < sInput.Length; iPos++)
         {
-          if (((sInput[iPos] < '0') || (sInput[iPos] > '1')))
+          if ((sInput[iPos] < '0') || (sInput[iPos] > '1'))
           {
             SetDisplayZero();
             return false;
@@ -2754,7 +2754,7 @@ namespace Calculator
             if (iPos == -1)
             {
               tSubItem = new ToolStripMenuItem(m_tCurrency.BaseCurrency);
-              sValue = decimal.MinusOne.ToString();
+              sValue = "-1";
               tSubItem.Tag = sValue;
             }
             else
@@ -2827,7 +2827,7 @@ namespace Calculator
           if (iPos == -1)
           {
             tSubItem = new ToolStripMenuItem(m_tCurrency.BaseCurrency);
-            sValue = decimal.MinusOne.ToString();
+            sValue = "-1";
             tSubItem.Tag = sValue;
           }
           else
@@ -2962,7 +2962,7 @@ namespace Calculator
 
           // Names and file names are read as parallel lists. The search stops at the first empty
           // entry of either list.
-          while (((sName != "") && (sFilename != "")))
+          while ((sName != "") && (sFilename != ""))
           {
             if (sName == sDefault)
             {
@@ -3021,7 +3021,7 @@ namespace Calculator
       RdbDEC.Text                 = m_tLanguage.EntryGetString("FrmMain.RdbDEC", "DEC");
       RdbBIN.Text                 = m_tLanguage.EntryGetString("FrmMain.RdbBIN", "BIN");
       RdbHEX.Text                 = m_tLanguage.EntryGetString("FrmMain.RdbHEX", "HEX");
-      RdbCUST.Text                = (m_tLanguage.EntryGetString("FrmMain.RdbCUST", "CUST") + " [" + m_tOptions.m_iCustBase.ToString() + "]");
+      RdbCUST.Text                = m_tLanguage.EntryGetString("FrmMain.RdbCUST", "CUST") + " [" + m_tOptions.m_iCustBase.ToString() + "]";
       // The plain caption is kept so ApplyOptions can rebuild the label with the current base.
       m_sMCUST                    = m_tLanguage.EntryGetString("FrmMain.RdbCUST", "CUST");
 
