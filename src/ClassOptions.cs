@@ -981,14 +981,14 @@ namespace Calculator
                             // dropped. Example: "1.234.5" gives "1,2345" and "1 000" gives
                             // "1,000". Only upper-case A to F count as hex, and a null input gives
                             // "".
-                            sBuffer += (m_tNumberInfo.NumberDecimalSeparator[0]).ToString();
+                            sBuffer += m_tNumberInfo.NumberDecimalSeparator[0].ToString();
                             bDecimal = true;
                         }
                     }
                     
                     // Numeric character
                     else
-                        sBuffer += (sValue[i]).ToString();
+                        sBuffer += sValue[i].ToString();
                 }
             }
             catch (Exception)
